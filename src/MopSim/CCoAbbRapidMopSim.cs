@@ -1,0 +1,25 @@
+using Tec = Tecnomatix.Engineering;
+using TxEuOlpUtil.MopSim;
+using TxEuOlpUtil;
+using System.Resources;
+using DistOp = Tecnomatix.Engineering.DistOp;
+using CellOp = Tecnomatix.Engineering.CellOp;
+using AbbRapid.MopSim;
+
+namespace AbbRapid.MopSim
+{
+	/// <summary>
+	/// Registers this mode under the same controller name as the VRC and RRS modes.
+	/// </summary>
+	[Tec.TxRobotSimulationControllerAttribute("Abb-Rapid", "ABB")]
+	public class CCoAbbRapidMopSim : CCoOlpUtilMopSim
+	{
+		#region Construction
+
+		public CCoAbbRapidMopSim()
+		{	m_app = new CApAbbRapidMopSim();
+		}
+
+		#endregion
+	}
+}

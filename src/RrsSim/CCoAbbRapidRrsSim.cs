@@ -1,0 +1,21 @@
+using TxEuOlpUtil.RrsSim;
+using Tec = Tecnomatix.Engineering;
+using TxEuOlpUtil;
+
+namespace AbbRapid.RrsSim
+{
+	/// <summary>
+	/// Uses the same name and vendor as the VRC and machine-operation controllers.
+	/// </summary>
+	[Tec.TxRobotSimulationControllerAttribute("Abb-Rapid", "ABB")]
+	public class CCoAbbRapidRrsSim : CCoOlpUtilRrsSim
+	{
+		#region Construction
+
+		public CCoAbbRapidRrsSim()
+		{	m_app = new CApAbbRapidRrsSim();
+		}
+
+		#endregion
+	}
+}
