@@ -3,7 +3,6 @@
 using System.Text.RegularExpressions;
 using Tec = Tecnomatix.Engineering;
 using TxEuOlpUtil;
-using TxEuOlpUtil.MopSim;
 using TxEuOlpUtil.RrsSim;
 using TxEuOlpUtil.VrcSim;
 using TxEuAbbRapidLib.Common;
