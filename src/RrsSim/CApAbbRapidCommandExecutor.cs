@@ -43,15 +43,13 @@ namespace AbbRapid.RrsSim
 
 		public override EnumOlpUtilSimulationStatus Simulate(COlpUtilLocation loc, COlpUtilRoboticCommand command)
 		{
-			EnumOlpUtilSimulationStatus status = EnumOlpUtilSimulationStatus.e_OlpUtilSimulationStatus_Failure;
-
 			// Comment lines count as finished, so the simulation moves on without running them.
 			if (CommandShouldBeIgnored(command))
 			{
 				return EnumOlpUtilSimulationStatus.e_OlpUtilSimulationStatus_Finish;
 			}
 
-			status = SimulateAbbRapidCommand(loc, command);
+			EnumOlpUtilSimulationStatus status = SimulateAbbRapidCommand(loc, command);
 
 			// Failure here means the command was not handled, and any other status is final.
 			if (status != EnumOlpUtilSimulationStatus.e_OlpUtilSimulationStatus_Failure)
@@ -59,9 +57,7 @@ namespace AbbRapid.RrsSim
 			}
 
 			// Otherwise, this is not an ABB command - pass to base
-			status = base.Simulate(loc, command);
-
-			return status;
+			return base.Simulate(loc, command);
 		}
 
 		/// <summary>
@@ -69,20 +65,14 @@ namespace AbbRapid.RrsSim
 		/// </summary>
 		private EnumOlpUtilSimulationStatus SimulateAbbRapidCommand(COlpUtilLocation loc, COlpUtilRoboticCommand command)
 		{
-			EnumOlpUtilSimulationStatus status = EnumOlpUtilSimulationStatus.e_OlpUtilSimulationStatus_Failure;
-
-			return status;
+			return EnumOlpUtilSimulationStatus.e_OlpUtilSimulationStatus_Failure;
 		}
 
 		/// <summary>
 		/// Throws if command.Text is null, because Regex.IsMatch rejects a null input.
 		/// </summary>
 		private bool CommandShouldBeIgnored(COlpUtilRoboticCommand command)
-		{	if (CAbbRapidLibConst.C_REGEX_ABB_COMMENT.IsMatch(command.Text) == true)
-			{	return true;
-			}
-
-			return false;
+		{	return CAbbRapidLibConst.C_REGEX_ABB_COMMENT.IsMatch(command.Text);
 		}
 
 		#endregion
