@@ -23,7 +23,7 @@ namespace AbbRapid.RrsSim
 		/// <summary>
 		/// Takes the controller location type and passes it on to the library Init overload.
 		/// </summary>
-		public void Init(AbbRapid.Common.CApAbbRapidLocation currentLocation)
+		public void Init(CApAbbRapidLocation currentLocation)
 		{
 			Init(currentLocation as CApAbbRapidLibLocation);
 		}
