@@ -7,7 +7,7 @@ namespace AbbRapid.Common
 		#region ABB Rapid-specific Constants
 
 		/// <summary>
-		/// Must match the name used in the controller attributes.
+		/// The name the controller attributes register every simulation mode under.
 		/// </summary>
 		public const string C_STR_CONTROLLER_NAME = "Abb-Rapid";
 

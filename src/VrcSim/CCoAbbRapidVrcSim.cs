@@ -4,13 +4,14 @@ using TxEuOlpUtil;
 using System.Resources;
 using DistOp = Tecnomatix.Engineering.DistOp;
 using CellOp = Tecnomatix.Engineering.CellOp;
+using AbbRapid.Common;
 
 namespace AbbRapid.VrcSim
 {
    /// <summary>
    /// The controller name here must match the string registered in the other simulation modes.
    /// </summary>
-   [Tec.TxRobotSimulationControllerAttribute("Abb-Rapid", "ABB")]
+   [Tec.TxRobotSimulationControllerAttribute(CAbbRapidConst.C_STR_CONTROLLER_NAME, "ABB")]
    public class CCoAbbRapidVrcSim : CCoOlpUtilVrcSim
    {
       #region Construction
