@@ -71,7 +71,7 @@ namespace AbbRapid.Tests
 		{	List<Type> controllers = typeof(CAbbRapidConst).Assembly.GetTypes()
 				.Where(type => type.GetCustomAttributes(typeof(Tec.TxRobotSimulationControllerAttribute), false)
 					.Cast<Tec.TxRobotSimulationControllerAttribute>()
-					.Any(attribute => attribute.ControllerName == CAbbRapidConst.C_STR_CONTROLLER_NAME && attribute.Vendor == "ABB"))
+					.Any(attribute => attribute.ControllerName == "Abb-Rapid" && attribute.Vendor == "ABB"))
 				.ToList();
 
 			Assert.Equal(3, controllers.Count);
